@@ -78,9 +78,11 @@ namespace BrasaLia.Tests
                 Assert.Equal(1, Warnings(false, () => FreshwaterSelector.WarnIfFreshWaterDataNotExist(form, false), owners));
                 Assert.Equal(1, Warnings(false, () => selector.LakesChecked = true, owners));
                 Assert.Equal(1, Warnings(false, () => habitats.AllChecked = true, owners));
+                selector.FreshWaterDataExists = true;
+                Assert.Equal(0, Warnings(false, () => selector.LakesChecked = false, owners));
                 selector.FreshWaterDataExists = false;
                 selector.WarnIfNoFreshwaterData = false;
-                Assert.Equal(0, Warnings(false, () => selector.LakesChecked = false, owners));
+                Assert.Equal(0, Warnings(false, () => selector.LakesChecked = true, owners));
                 selector.WarnIfNoFreshwaterData = true;
                 Assert.Equal(1, Warnings(true, () => selector.AllChecked = true, owners));
                 Assert.All(owners, owner => Assert.Same(form, owner));
