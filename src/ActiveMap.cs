@@ -195,7 +195,10 @@ namespace BrasaLia
             _MapBounds = null;
             disableRepaint = false;
             //erase picture
+            var oldImage = pictureBox1.Image;
             pictureBox1.Image = null;
+            if (oldImage != null)
+                oldImage.Dispose();
         }
         /// <summary>
         /// Limits the navegation rectangle to the minimum Bounds that encloses all Elements
@@ -245,6 +248,9 @@ namespace BrasaLia
             MaxUnZoomReached = false;
             if (bounds == null)
                 return _MapBounds;
+            // Before any elements are loaded there is no extent to clamp to; the view is kept as given.
+            if (_MapBounds == null)
+                return bounds;
             // A view that is too narrow is widened around its centre: with MinWidthWhenZoom 1,
             // 10..10.4 becomes 9.7..10.7.
             if (bounds.Width < MinWidthWhenZoom)
@@ -304,7 +310,10 @@ namespace BrasaLia
         {
             if (disableRepaint || _RepaintEnabled == false)
                 return;
+            var oldImage = pictureBox1.Image;
             pictureBox1.Image = null; //erase picture
+            if (oldImage != null)
+                oldImage.Dispose();
             if (ElementDict == null || ElementDict.Count == 0 || _currentMapBounds == null)
             {
                 return;
@@ -329,7 +338,8 @@ namespace BrasaLia
 
             var ResultImage = new Bitmap(Size.Width, Size.Height);
             var g = Graphics.FromImage(ResultImage);
-            g.FillRectangle(new SolidBrush(BackColor), 0, 0, ResultImage.Width, ResultImage.Height);
+            using (var backBrush = new SolidBrush(BackColor))
+                g.FillRectangle(backBrush, 0, 0, ResultImage.Width, ResultImage.Height);
             // Unselected elements are drawn first, then selected ones so their 4px borders lie on
             // top, then the hovered element last.
             foreach (var aE in ElementDict.Where(op => !op.Selected))
@@ -350,6 +360,7 @@ namespace BrasaLia
             {
                 PaintElement(g, _CurrentSelectedElem, true, ResultImage);
             }
+            g.Dispose();
             pictureBox1.Image = ResultImage;
             pictureBox1.Refresh();
         }
@@ -426,6 +437,7 @@ namespace BrasaLia
             var image = pictureBox1.Image as Bitmap;
             var G = Graphics.FromImage(image);
             PaintElement(G, element, highLighted, image);
+            G.Dispose();
             pictureBox1.Refresh();
         }
         private void PaintElement(Graphics G, ActiveElement element, bool highLighted)
@@ -448,15 +460,18 @@ namespace BrasaLia
                 try
                 {
                     G.FillPath(fillBrush, polygon);
-                    var p = new Pen(borderColor, borderWidth);
-                    p.Alignment = System.Drawing.Drawing2D.PenAlignment.Inset;
-                    G.DrawPath(p, polygon);
+                    using (var p = new Pen(borderColor, borderWidth))
+                    {
+                        p.Alignment = System.Drawing.Drawing2D.PenAlignment.Inset;
+                        G.DrawPath(p, polygon);
+                    }
                 }
                 catch
                 {
                     // ignored
                 }
             }
+            fillBrush.Dispose();
         }
 
         private int maxUnZoomReached = 0;
@@ -556,6 +571,7 @@ namespace BrasaLia
                 _CurrentSelectedElem = null;
                 _mouseOutOfMapBounds = true;
                 _CurrentMapPoint = new PointF(0, 0);
+                g.Dispose();
                 pictureBox1.Refresh();
                 return;
             }
@@ -597,7 +613,10 @@ namespace BrasaLia
             // If the selection is unchanged, nothing is repainted and SelectedElementChanged is
             // not raised.
             if (_CurrentSelectedElem == aElement)
+            {
+                g.Dispose();
                 return;
+            }
             // The previous element is redrawn unhighlighted over the current bitmap instead of
             // repainting the whole map.
             if (_CurrentSelectedElem != null)
@@ -611,6 +630,7 @@ namespace BrasaLia
             }
             if (_CurrentSelectedElem == null)
             {
+                g.Dispose();
                 pictureBox1.Refresh();
                 return;
             }
@@ -619,6 +639,7 @@ namespace BrasaLia
                 PaintElement(g, _CurrentSelectedElem, true);
 
             }
+            g.Dispose();
             pictureBox1.Refresh();
         }
 

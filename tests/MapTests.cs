@@ -99,6 +99,12 @@ namespace BrasaLia.Tests
             map.Clear();
             Assert.Null(map.MapBounds);
             AssertColor(Color.White, Ui.Snapshot(map.Controls[0]).GetPixel(p.X, p.Y));
+
+            // A view set with no elements loaded is kept by the next SetElements.
+            map.CurrentMapBounds = new BoundsRectangle(15, 19, 12, 8);
+            map.SetElements(new List<ActiveElement> { square, right });
+            Assert.Equal(15, map.CurrentMapBounds.Left, 6);
+            AssertColor(Color.Orange, Ui.Snapshot(map.Controls[0]).GetPixel(100, 100));
         }
 
         [Fact]
