@@ -194,7 +194,13 @@ namespace BrasaLia
             _currentMapBounds = null;
             _MapBounds = null;
             disableRepaint = false;
-            //erase picture
+            ErasePicture();
+        }
+        /// <summary>
+        /// Takes the bitmap off the picture box and frees it.
+        /// </summary>
+        private void ErasePicture()
+        {
             var oldImage = pictureBox1.Image;
             pictureBox1.Image = null;
             if (oldImage != null)
@@ -310,10 +316,7 @@ namespace BrasaLia
         {
             if (disableRepaint || _RepaintEnabled == false)
                 return;
-            var oldImage = pictureBox1.Image;
-            pictureBox1.Image = null; //erase picture
-            if (oldImage != null)
-                oldImage.Dispose();
+            ErasePicture();
             if (ElementDict == null || ElementDict.Count == 0 || _currentMapBounds == null)
             {
                 return;
