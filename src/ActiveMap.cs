@@ -117,7 +117,7 @@ namespace BrasaLia
                 {
                     if (ElementDict.Exists(p => p != elem && p.SelectedFillColor.ToArgb() == elem.SelectedFillColor.ToArgb()))
                     {
-                        var randV = r.Next(3); ;
+                        var randV = r.Next(3);
                         var col = elem.SelectedFillColor;
                         if (c == 0)
                         {
@@ -142,7 +142,7 @@ namespace BrasaLia
                 {
                     if (ElementDict.Exists(p => p != elem && p.FillColor.ToArgb() == elem.FillColor.ToArgb()))
                     {
-                        var randV = r.Next(3); ;
+                        var randV = r.Next(3);
                         var col = elem.FillColor;
                         if (c == 0)
                         {
@@ -322,18 +322,18 @@ namespace BrasaLia
                 return;
             }
             //adjust drawingSize to standard screen size.
-            var mapHeight = (double)_currentMapBounds.Height;
-            var mapWidth = (double)_currentMapBounds.Width;
+            var mapHeight = _currentMapBounds.Height;
+            var mapWidth = _currentMapBounds.Width;
             var ratioH1H2 = mapHeight / pictureBox1.Height;
             var ratioW1W2 = mapWidth / pictureBox1.Width;
             var Size = pictureBox1.Size;
             if (ratioH1H2 < ratioW1W2)
             {
-                Size.Height = (int)((double)Size.Height * (ratioH1H2 / ratioW1W2));
+                Size.Height = (int)(Size.Height * (ratioH1H2 / ratioW1W2));
             }
             else
             {
-                Size.Width = (int)((double)Size.Width * (ratioW1W2 / ratioH1H2));
+                Size.Width = (int)(Size.Width * (ratioW1W2 / ratioH1H2));
             }
             // Truncation to int can give a zero size, which Bitmap does not accept.
             if (Size.Width <= 0 || Size.Height <= 0)
@@ -500,16 +500,16 @@ namespace BrasaLia
             // Pointer offset from the control centre, from -1 at the left edge to 1 at the right.
             // Multiplying by m stretches it to ±1.2, so near an edge the far side of the view
             // moves outward instead of inward.
-            var PorX = (double)(Pscreen.X - this.Width / 2.0) / (this.Width / 2.0);
+            var PorX = (Pscreen.X - this.Width / 2.0) / (this.Width / 2.0);
 
             var m = 1.2f;
 
             PorX *= m;
-            var zoomSpanH = (currMapSize.Width) / ScrollRate;
+            var zoomSpanH = currMapSize.Width / ScrollRate;
             var hizqpercent = zoomSpanH + zoomSpanH * PorX;
             var hderpercent = zoomSpanH - zoomSpanH * PorX;
 
-            var PorY = (double)(Pscreen.Y - this.Height / 2.0) / (this.Height / 2.0);
+            var PorY = (Pscreen.Y - this.Height / 2.0) / (this.Height / 2.0);
             PorY *= m;
             // The vertical edges use the same width-based span, halved. PorY grows downward on
             // screen, so Up drops further when the pointer is low, following the flipped screen Y
@@ -581,7 +581,6 @@ namespace BrasaLia
             _mouseOutOfMapBounds = false;
             var bmp = pictureBox1.Image as Bitmap;
             var posColor = bmp.GetPixel(imagePoint.X, imagePoint.Y);
-            PointToClient(new Point(Cursor.Position.X, Cursor.Position.Y));
             ActiveElement aElement = null;
             // Candidates are elements whose unhighlighted fill matches the pixel. The hovered
             // element is added when the pixel matches its highlight colours, since it is currently
@@ -690,7 +689,7 @@ namespace BrasaLia
                 Py = -90;
             if (Py > 90)
                 Py = 90;
-            return new PointF((float)Px, (float)(Py));
+            return new PointF((float)Px, (float)Py);
         }
         private static Point ConvertMapCoords2ScreenCoords(Size screenSize, BoundsRectangle CurrentMapBounds, PointF MapCoords)
         {
@@ -705,8 +704,8 @@ namespace BrasaLia
             var screenHeight = screenSize.Height;
             var offset = 0.5f;
             // Inverse of ConvertScreenCoords2MapCoords, rounded to whole pixels.
-            var Px = (int)(Math.Round((MapCoords.X - mapLeft) / (mapW / screenWidth) - offset));
-            var Py = (int)(Math.Round(screenHeight - (MapCoords.Y - mapDown) / (mapH / screenHeight) - offset));
+            var Px = (int)Math.Round((MapCoords.X - mapLeft) / (mapW / screenWidth) - offset);
+            var Py = (int)Math.Round(screenHeight - (MapCoords.Y - mapDown) / (mapH / screenHeight) - offset);
             return new Point() { X = Px, Y = Py };
         }
         private void pictureBox1_DoubleClick(object sender, EventArgs e)
