@@ -477,7 +477,7 @@ namespace BrasaLia
             fillBrush.Dispose();
         }
 
-        private int maxUnZoomReached = 0;
+        private int maxUnZoomReachedCount = 0;
         private void ActiveMap_MouseWheel(object sender, MouseEventArgs e)
         {
             if (disableRepaint)
@@ -492,7 +492,7 @@ namespace BrasaLia
                 return;
             var ScrollRate = e.Delta / 10.0;
             if (ScrollRate > 0)
-                maxUnZoomReached = 0;
+                maxUnZoomReachedCount = 0;
             var currMapSize = CurrentMapBounds;
 
             //calculate new Limits from CurrentMapBounds
@@ -506,25 +506,25 @@ namespace BrasaLia
 
             PorX *= m;
             var zoomSpanH = currMapSize.Width / ScrollRate;
-            var hizqpercent = zoomSpanH + zoomSpanH * PorX;
-            var hderpercent = zoomSpanH - zoomSpanH * PorX;
+            var leftShift = zoomSpanH + zoomSpanH * PorX;
+            var rightShift = zoomSpanH - zoomSpanH * PorX;
 
             var PorY = (Pscreen.Y - this.Height / 2.0) / (this.Height / 2.0);
             PorY *= m;
             // The vertical edges use the same width-based span, halved. PorY grows downward on
             // screen, so Up drops further when the pointer is low, following the flipped screen Y
             // axis.
-            var Upercent = zoomSpanH + zoomSpanH * PorY;
-            var iperzent = zoomSpanH - zoomSpanH * PorY;
+            var upShift = zoomSpanH + zoomSpanH * PorY;
+            var downShift = zoomSpanH - zoomSpanH * PorY;
 
             // Each wheel step moves all four edges toward the pointer. With Delta 120 the span is
             // a twelfth of the view width, and left and right move by span*(1+PorX) and
             // span*(1-PorX), so with the pointer at the centre a 120-wide view shrinks to 100. A
             // negative Delta makes the span negative and widens the view.
-            var newMapBounds = new BoundsRectangle(currMapSize.Left + hizqpercent,
-                currMapSize.Right - hderpercent,
-                currMapSize.Up - Upercent / 2,
-                currMapSize.Down + iperzent / 2);
+            var newMapBounds = new BoundsRectangle(currMapSize.Left + leftShift,
+                currMapSize.Right - rightShift,
+                currMapSize.Up - upShift / 2,
+                currMapSize.Down + downShift / 2);
             bool mReached;
             // The setter runs this result through GetNewMapBounds a second time; mReached comes
             // from this first pass.
@@ -533,10 +533,10 @@ namespace BrasaLia
             // row (counter above 4), and any zoom-in resets the count.
             if (e.Delta < -20 && mReached)
             {
-                maxUnZoomReached += 1;
-                if (MaxUnZoomReached != null && maxUnZoomReached > 4)
+                maxUnZoomReachedCount += 1;
+                if (MaxUnZoomReached != null && maxUnZoomReachedCount > 4)
                 {
-                    maxUnZoomReached = 0;
+                    maxUnZoomReachedCount = 0;
                     MaxUnZoomReached(sender, e);
                 }
             }
