@@ -167,8 +167,8 @@ namespace BrasaLia
         public virtual void SetSelectedPolyTypes(HashSet<PolygonType> st)
         {
             if (st == null) { return; }
-            var op = new HashSet<PolygonType>(st.Select<PolygonType, PolygonType>(x => PolygonTypeUtils.GetSelectionTypeForHabitatType(x)).ToList());
-            SetSelectedHabitatsSelections(op);
+            var selections = new HashSet<PolygonType>(st.Select(x => PolygonTypeUtils.GetSelectionTypeForHabitatType(x)));
+            SetSelectedHabitatsSelections(selections);
         }
         /// <summary>
         /// Builds a new set on each call, which is empty when nothing is ticked.

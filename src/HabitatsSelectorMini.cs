@@ -20,7 +20,7 @@ namespace BrasaLia
             InitializeComponent();
 
             // Inner selection changes are re-raised as this control's HabitatsSelectionChanged.
-            this.freshwaterSelectorMini1.HabitatsSelectionChanged += freshwaterSelector1_HabitatsSelectionChanged;
+            this.freshwaterSelectorMini1.HabitatsSelectionChanged += freshwaterSelectorMini1_HabitatsSelectionChanged;
             
         }
 
@@ -39,7 +39,7 @@ namespace BrasaLia
         /// The sender is forwarded unchanged, so handlers see the inner control rather than this
         /// one.
         /// </summary>
-        private void freshwaterSelector1_HabitatsSelectionChanged(object sender, EventArgs e)
+        private void freshwaterSelectorMini1_HabitatsSelectionChanged(object sender, EventArgs e)
         {
             if (this.HabitatsSelectionChanged != null)
                 this.HabitatsSelectionChanged(sender, e);
@@ -53,7 +53,7 @@ namespace BrasaLia
         {
             get
             {
-                return this.ckbLand.Checked && this.ckbSea.Checked && this.freshwaterSelectorMini1.AllChecked; ;
+                return this.ckbLand.Checked && this.ckbSea.Checked && this.freshwaterSelectorMini1.AllChecked;
             }
             set
             {
